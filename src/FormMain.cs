@@ -429,6 +429,7 @@ namespace RegionCloner {
                 bTempOpen = true;
             }
 
+            MySqlDataReader rdr = null;
             try {
                 string strIDList = makeRidingCmdSet(lstRdgIDs);
 
@@ -446,7 +447,7 @@ namespace RegionCloner {
 
                 m_dbCommand.CommandText = strCommand;
 
-                MySqlDataReader rdr = m_dbCommand.ExecuteReader();
+                rdr = m_dbCommand.ExecuteReader();
                 if (rdr.HasRows) {
                     while (rdr.Read()) {
                         Riding rdg = new Riding();
@@ -463,6 +464,11 @@ namespace RegionCloner {
             }
             catch (Exception ex) {
                 ErrorLog.Log(ErrorLogType.ERROR, "DbSupport::GetRidingsFromIDList(List<RidingID>, Date) failed. Reason: " + ex.Message);
+                // A row that fails to read leaves the reader open, and every later command on the
+                // shared connection would fail.
+                if (rdr != null) {
+                    rdr.Close();
+                }
             }
 
             if (bTempOpen) {
@@ -488,6 +494,7 @@ namespace RegionCloner {
                 bTempOpen = true;
             }
 
+            MySqlDataReader rdr = null;
             try {
                 string strCommand = "SELECT ID, r.rdg_ridingname_1, r.rdg_datafeedID "
                                   + "FROM elc_riding r WHERE (rdg_date = @rdgDate)";
@@ -496,7 +503,7 @@ namespace RegionCloner {
                 m_dbCommand.Parameters.Clear();
                 m_dbCommand.Parameters.AddWithValue("@rdgDate", strDate);
 
-                MySqlDataReader rdr = m_dbCommand.ExecuteReader();
+                rdr = m_dbCommand.ExecuteReader();
                 if (rdr.HasRows) {
                     while (rdr.Read()) {
                         Riding rdg = new Riding();
@@ -512,6 +519,9 @@ namespace RegionCloner {
             }
             catch (Exception ex) {
                 ErrorLog.Log(ErrorLogType.ERROR, "DbSupport::GetRidings(Date) failed. Reason: " + ex.Message);
+                if (rdr != null) {
+                    rdr.Close();
+                }
             }
 
             if (bTempOpen) {

@@ -99,6 +99,22 @@ namespace RegionCloner.Tests {
         }
 
         [Fact]
+        public void CloneRidingsGoesOnPastRidingsWhoseNameIsNull() {
+            loadRidings();
+            using (MySqlConnection dbConn = openDatabase()) {
+                execute(dbConn, "ALTER TABLE elc_riding MODIFY rdg_ridingname_1 VARCHAR(255) NULL");
+                execute(dbConn, "INSERT INTO elc_riding (ID, rdg_ridingname_1, rdg_datafeedID, rdg_date) VALUES (@p0, NULL, @p0, @p1)", 4, ELECTION_DATE);
+                execute(dbConn, "INSERT INTO elc_riding (ID, rdg_ridingname_1, rdg_datafeedID, rdg_date) VALUES (@p0, NULL, @p0, @p1)", 14, CLONE_DATE);
+                execute(dbConn, "INSERT INTO elc_riding_watchitem (listID, ridingID) VALUES (@p0, @p1)", 2, 4);
+            }
+
+            Assert.True(runClone(PASSWORD));
+
+            // Both nulls come last in their lists, so the ridings before them are still matched.
+            Assert.Equal(new List<string> { "1:1", "1:11", "2:2", "2:3", "2:4", "2:12", "3:1" }, readWatchItems());
+        }
+
+        [Fact]
         public void CloneRidingsWithAWrongPasswordFailsAndWritesNothing() {
             loadRidings();
             List<string> lstBefore = readWatchItems();
