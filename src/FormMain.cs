@@ -50,7 +50,7 @@ namespace RegionCloner {
             }
 
             TbxDatabase.Text = Globals.MySQLServer + "->" + Globals.DatabaseName;
-            TbxDates.Text = TbxDates.Text = Globals.CloneDate + " -> " + Globals.ElectionDate;
+            TbxDates.Text = Globals.CloneDate + " -> " + Globals.ElectionDate;
 
             BLSoft.ErrorLog.Log(this.Text + " started");
             return;
