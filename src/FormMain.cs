@@ -451,8 +451,8 @@ namespace RegionCloner {
                 if (rdr.HasRows) {
                     while (rdr.Read()) {
                         Riding rdg = new Riding();
-                        rdg.ID = (int)rdr.GetInt32("ID");
-                        rdg.Name = (string)rdr.GetString("rdg_ridingname_1");
+                        rdg.ID = rdr.GetInt32("ID");
+                        rdg.Name = rdr.GetString("rdg_ridingname_1");
                         // Column 2 is rdg_datafeedID by its position in the SELECT. When it is
                         // NULL the riding ID stands in as its number.
                         rdg.RidingNum = rdr.IsDBNull(2) ? rdg.ID : rdr.GetInt32("rdg_datafeedID");
@@ -507,8 +507,8 @@ namespace RegionCloner {
                 if (rdr.HasRows) {
                     while (rdr.Read()) {
                         Riding rdg = new Riding();
-                        rdg.ID = (int)rdr.GetInt32("ID");
-                        rdg.Name = (string)rdr.GetString("rdg_ridingname_1");
+                        rdg.ID = rdr.GetInt32("ID");
+                        rdg.Name = rdr.GetString("rdg_ridingname_1");
                         // Column 2 is rdg_datafeedID by SELECT order. When it is NULL the riding
                         // ID stands in.
                         rdg.RidingNum = rdr.IsDBNull(2) ? rdg.ID : rdr.GetInt32("rdg_datafeedID");
@@ -579,7 +579,7 @@ namespace RegionCloner {
                         rdr = m_dbCommand.ExecuteReader();
                         if (rdr.HasRows) {
                             while (rdr.Read()) {
-                                int nRdgID = (int)rdr.GetInt32("ridingID");
+                                int nRdgID = rdr.GetInt32("ridingID");
                                 lstRdgIDs.Add(nRdgID);
                             }
                         }
