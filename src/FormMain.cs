@@ -109,13 +109,8 @@ namespace RegionCloner {
         }
 
         private void statusMsg(string strMsg) {
-            MethodInvoker mi = null;
-
             if (this.InvokeRequired) {
-                if (mi == null) {
-                    mi = new MethodInvoker(() => statusMsg(strMsg));
-                }
-                this.BeginInvoke(mi);
+                this.BeginInvoke(new MethodInvoker(() => statusMsg(strMsg)));
                 return;
             }
 
@@ -579,8 +574,7 @@ namespace RegionCloner {
                         rdr = m_dbCommand.ExecuteReader();
                         if (rdr.HasRows) {
                             while (rdr.Read()) {
-                                int nRdgID = rdr.GetInt32("ridingID");
-                                lstRdgIDs.Add(nRdgID);
+                                lstRdgIDs.Add(rdr.GetInt32("ridingID"));
                             }
                         }
                         // The reader must be closed before GetRidingsFromIDList runs, since it
@@ -590,10 +584,7 @@ namespace RegionCloner {
                         rdr.Close();
 
                         if (lstRdgIDs.Count > 0) {
-                            bool bTemp = false;
-                            if (!bTemp) {
-                                lstWork[i].LstRidings = GetRidingsFromIDList(lstRdgIDs, strDate);
-                            }
+                            lstWork[i].LstRidings = GetRidingsFromIDList(lstRdgIDs, strDate);
                         }
                     }
 
