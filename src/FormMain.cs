@@ -373,32 +373,32 @@ namespace RegionCloner {
         /// empty list gives an empty string, which the caller must not append after IN.
         /// </summary>
         private string makeRidingCmdSet(List<Riding> lstRidings) {
-            string msg = string.Empty;
+            string strSet = string.Empty;
 
             if (lstRidings != null && lstRidings.Count > 0) {
-                msg = "(" + lstRidings[0].ID.ToString();
+                strSet = "(" + lstRidings[0].ID.ToString();
                 for (int i = 1; i < lstRidings.Count; i++) {
-                    msg += "," + lstRidings[i].ID.ToString();
+                    strSet += "," + lstRidings[i].ID.ToString();
                 }
-                msg += ")";
+                strSet += ")";
             }
-            return msg;
+            return strSet;
         }
 
         /// <summary>
         /// Same as the Riding overload but takes the IDs directly.
         /// </summary>
         private string makeRidingCmdSet(List<int> lstRidingIDs) {
-            string msg = string.Empty;
+            string strSet = string.Empty;
 
             if (lstRidingIDs != null && lstRidingIDs.Count > 0) {
-                msg = "(" + lstRidingIDs[0].ToString();
+                strSet = "(" + lstRidingIDs[0].ToString();
                 for (int i = 1; i < lstRidingIDs.Count; i++) {
-                    msg += "," + lstRidingIDs[i].ToString();
+                    strSet += "," + lstRidingIDs[i].ToString();
                 }
-                msg += ")";
+                strSet += ")";
             }
-            return msg;
+            return strSet;
         }
 
         //:**************************************************************************
